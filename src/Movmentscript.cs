@@ -49,9 +49,8 @@ public class Movmentscript : MonoBehaviour
     {
         if (context.performed && jumpallowed)
         {
-            // The impulse is scaled by deltaTime, so its size depends on the time step at the
-            // moment of the call.
-            rb.AddForce(0, 150*Time.deltaTime, 0, ForceMode.Impulse);
+            // A fixed impulse, so the jump height does not depend on the frame rate.
+            rb.AddForce(0, 3, 0, ForceMode.Impulse);
             // Cleared at once so a second press in the air does nothing until the next floor
             // contact.
             jumpallowed = false;

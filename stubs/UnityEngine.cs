@@ -18,7 +18,7 @@ public record struct Vector3(float x, float y, float z)
     public override string ToString() => FormattableString.Invariant($"({x:F2}, {y:F2}, {z:F2})");
 }
 
-public static class Time { public static float deltaTime => 0.02f; }
+public static class Time { public static float deltaTime = 0.02f; }
 
 public static class Mathf { public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max); }
 

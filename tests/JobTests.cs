@@ -14,6 +14,7 @@ public class JobTests
     public JobTests()
     {
         Console.SetOut(log);
+        Time.deltaTime = 0.02f;
         body = player.AddComponent<Rigidbody>();
         mover = player.AddComponent<Movmentscript>();
         player.SendMessage("Start");
@@ -41,6 +42,7 @@ public class JobTests
         Land("Floor");
         mover.jump(Act(performed: false));
         Assert.Equal(0, body.velocity.y);
+        Time.deltaTime = 0.01f;
         mover.jump(Act());
         mover.jump(Act());
         Assert.Equal(3, body.velocity.y, 3);
