@@ -4,14 +4,14 @@ using UnityEngine;
 using UnityEngine.InputSystem;
 using Xunit;
 
-public class JobTests
+public class ScriptTests
 {
     readonly GameObject player = new();
     readonly Rigidbody body;
     readonly Movmentscript mover;
     readonly StringWriter log = new();
 
-    public JobTests()
+    public ScriptTests()
     {
         Console.SetOut(log);
         Time.deltaTime = 0.02f;
